@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+#pragma warning disable 109
+/// <summary>
+/// Spawns the chosen character at this object's position and rotation when the level starts.
+/// </summary>
+[Serializable]
+public class nave_escolhida : MonoBehaviour
+{
+    public Transform nave1;
+    public Transform nave2;
+    public nave_escolhida() {}
+    /// <summary>
+    /// Only choices 1 and 2 have a prefab here; any other value spawns nothing.
+    /// </summary>
+    public virtual void Start()
+    {
+        //Verifica a partir da selecao na pagina da janela respectiva, e adiciona somente uma
+        if (select_nave.playerS == 1)
+        {
+            Instantiate(nave1, transform.position, transform.rotation);
+        }
+        else
+        {
+            if (select_nave.playerS == 2)
+            {
+                Instantiate(nave2, transform.position, transform.rotation);
+            }
+            else
+            {
+            }
+        }
+    }
+    public virtual void Update() {}
+    public virtual void Main() {}
+}
