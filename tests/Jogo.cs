@@ -49,11 +49,11 @@ static class Jogo
 		Cmd("wait 1.4");
 	}
 
-	// The start run to the level of bird 1, or of the bird clicked.
-	public static void Level(string passaro = "passaro1")
+	// The start run to the level of bird 1.
+	public static void Level(params string[] prefs)
 	{
-		Menu();
-		Cmd("click btnPlay", "click " + passaro, "press btnVoltar.OnJogar", "wait 0.1");
+		Menu(prefs);
+		Cmd("click btnPlay", "press btnVoltar.OnJogar", "wait 0.2");
 	}
 
 	// Runs the commands and gives what they printed.
