@@ -18,7 +18,7 @@ namespace UnityEngine
 			var copia = Engine.Copy(Of(original), null);
 			copia.transform.position = position;
 			copia.transform.rotation = rotation;
-			return copia;
+			return original is Component c ? copia.GetComponent(c.GetType().Name) : copia;
 		}
 
 		public static void Destroy(Object obj) => Engine.destroyed.Add(Of(obj));

@@ -21,7 +21,7 @@ public class LevelTests
 	// A copy of a prefab of the scene, placed in the field once its Start has run far away.
 	static GameObject Novo(Transform prefab, float x, float z)
 	{
-		var o = (GameObject)Object.Instantiate(prefab, new Vector3(x, -18.9f, -40), Quaternion.identity);
+		var o = ((Transform)Object.Instantiate(prefab, new Vector3(x, -18.9f, -40), Quaternion.identity)).gameObject;
 		Cmd("wait 0.02");
 		o.transform.position = new Vector3(x, -18.9f, z);
 		return o;
