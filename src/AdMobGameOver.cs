@@ -6,17 +6,8 @@ using UnityEngine;
 public class AdMobGameOver : MonoBehaviour
 {
 	public string adUnitId;
-	[NonSerialized]
-	public BannerView bannerView;
+	private BannerView bannerView;
 	public AdMobGameOver() {}
-	public virtual void Start()
-	{
-	}
-	
-	public virtual void Update()
-	{
-	}
-	
 	public virtual void RequestBannerBottom()
 	{
 		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);

@@ -6,17 +6,8 @@ using UnityEngine;
 public class AdMobInterstitial : MonoBehaviour
 {
 	public string adUnitId;
-	[NonSerialized]
-	public InterstitialAd interstitial;
+	private InterstitialAd interstitial;
 	public AdMobInterstitial() {}
-	public virtual void Start()
-	{
-	}
-	
-	public virtual void Update()
-	{
-	}
-	
 	public virtual void RequestInteiro()
 	{
 		interstitial = new InterstitialAd(adUnitId);

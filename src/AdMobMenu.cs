@@ -6,17 +6,8 @@ using UnityEngine;
 public class AdMobMenu : MonoBehaviour
 {
 	public string adUnitId;
-	[NonSerialized]
-	public BannerView bannerView;
+	private BannerView bannerView;
 	public AdMobMenu() {}
-	public virtual void Start()
-	{
-	}
-	
-	public virtual void Update()
-	{
-	}
-	
 	public virtual void RequestBannerTop()
 	{
 		bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
