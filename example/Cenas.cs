@@ -157,8 +157,7 @@ public static class Cenas
 		Botao<buttonLeft>("left", -8);
 		Botao<buttonRight>("right", 8);
 		var escolhida = Obj("nave_escolhida", 0, campo, 8).AddComponent<nave_escolhida>();
-		escolhida.nave1 = Engine.Prefab(Obj("modelo1")).transform;
-		escolhida.nave2 = Engine.Prefab(Obj("modelo2")).transform;
+		for (int n = 1; n <= 6; n++) Set(escolhida, "nave" + n, Engine.Prefab(Obj("modelo" + n)).transform);
 		Obj("EsconderAdMobTop").AddComponent<EsconderAdMobTop>();
 	}
 

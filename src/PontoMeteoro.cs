@@ -24,10 +24,10 @@ public class PontoMeteoro : MonoBehaviour
 		transform.Translate(0, vel * Time.deltaTime, 0);
 		
 		
-		// In the last second the alpha drops 0.01 per frame, so fading depends on frame rate.
+		// In the last second the alpha drops by the frame's time, reaching 0 as the object goes.
 		if (tempo <= 1)
 		{
-			var alfa = renderer.material.color.a - 0.01f;
+			var alfa = renderer.material.color.a - Time.deltaTime;
 			var cor = renderer.material.color;
 			cor.a = alfa;
 			renderer.material.color = cor;

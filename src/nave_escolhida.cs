@@ -10,9 +10,13 @@ public class nave_escolhida : MonoBehaviour
 {
     public Transform nave1;
     public Transform nave2;
+    public Transform nave3;
+    public Transform nave4;
+    public Transform nave5;
+    public Transform nave6;
     public nave_escolhida() {}
     /// <summary>
-    /// Only choices 1 and 2 have a prefab here; any other value spawns nothing.
+    /// Choices 1 to 6 each have a prefab here; any other value spawns nothing.
     /// </summary>
     public virtual void Start()
     {
@@ -29,6 +33,22 @@ public class nave_escolhida : MonoBehaviour
             }
             else
             {
+                if (select_nave.playerS == 3)
+                {
+                    Instantiate(nave3, transform.position, transform.rotation);
+                }
+                if (select_nave.playerS == 4)
+                {
+                    Instantiate(nave4, transform.position, transform.rotation);
+                }
+                if (select_nave.playerS == 5)
+                {
+                    Instantiate(nave5, transform.position, transform.rotation);
+                }
+                if (select_nave.playerS == 6)
+                {
+                    Instantiate(nave6, transform.position, transform.rotation);
+                }
             }
         }
     }

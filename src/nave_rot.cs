@@ -51,25 +51,25 @@ void Update ()
 	if(mudouBird)
 	{
 		Quaternion rotation1 = nave1.transform.rotation;
-		// Zeroing only the quaternion's y component without renormalising leaves a non-unit
-		// quaternion for Unity to use; it does not set a yaw angle of zero.
+		// The models only spin about y, so zeroing that component and renormalising sets the
+		// yaw back to zero.
 		rotation1.y = 0;
-		nave1.transform.rotation = rotation1;
+		nave1.transform.rotation = Quaternion.Normalize(rotation1);
 		Quaternion rotation2 = nave2.transform.rotation;
 		rotation2.y = 0;
-		nave2.transform.rotation = rotation2;
+		nave2.transform.rotation = Quaternion.Normalize(rotation2);
 		Quaternion rotation3 = nave3.transform.rotation;
 		rotation3.y = 0;
-		nave3.transform.rotation = rotation3;
+		nave3.transform.rotation = Quaternion.Normalize(rotation3);
 		Quaternion rotation4 = nave4.transform.rotation;
 		rotation4.y = 0;
-		nave4.transform.rotation = rotation4;
+		nave4.transform.rotation = Quaternion.Normalize(rotation4);
 		Quaternion rotation5 = nave5.transform.rotation;
 		rotation5.y = 0;
-		nave5.transform.rotation = rotation5;
+		nave5.transform.rotation = Quaternion.Normalize(rotation5);
 		Quaternion rotation6 = nave6.transform.rotation;
 		rotation6.y = 0;
-		nave6.transform.rotation = rotation6;
+		nave6.transform.rotation = Quaternion.Normalize(rotation6);
 		
 		passaro1.animation.Stop();
 		passaro2.animation.Stop();

@@ -138,6 +138,13 @@ namespace UnityEngine
 		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 		public static Quaternion identity => new Quaternion(0, 0, 0, 1);
 
+		// The unit quaternion along q; one too short to have a direction gives identity.
+		public static Quaternion Normalize(Quaternion q)
+		{
+			float n = MathF.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+			return n < float.Epsilon ? identity : new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
+		}
+
 		// Unity's order: about z, then x, then y; angles in degrees.
 		public static Quaternion Euler(float x, float y, float z)
 		{

@@ -19,6 +19,8 @@ public class SelecaoTests
 		Assert.NotEqual(0, Obj("passaro2").transform.rotation.y);
 		Assert.NotNull(Obj("painel2"));
 		Assert.Equal(1, new[] { 1, 2, 3, 4, 5, 6 }.Count(n => Obj("painel" + n) != null));
+		Cmd("click passaro1", "wait 0.02");
+		Assert.Equal(1f, Obj("passaro2").transform.rotation.w, 4);
 		Assert.Contains("scene Menu", Cmd("press btnVoltar.OnClick"));
 	}
 
@@ -41,6 +43,8 @@ public class SelecaoTests
 		Menu("bird6=1");
 		Cmd("click btnPlay", "click passaro6");
 		Assert.Contains("scene level6", Cmd("click EventoPlay"));
+		Cmd("wait 0.02");
+		Assert.NotNull(Obj("modelo6"));
 	}
 
 	[Fact]
